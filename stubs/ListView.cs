@@ -127,24 +127,23 @@ namespace LidorSystems.IntegralUI.Lists
 			get { return Math.Max(1, (contentPanel.ClientSize.Height - 2 * BandHeight) / RowHeight); }
 		}
 
+		// The first shown row when the last row is scrolled to the bottom
+		private int MaxFirstRow
+		{
+			get { return Math.Max(0, this.Items.Count - VisibleRows); }
+		}
+
 		private void UpdateScrollBar()
 		{
-			int maxFirst = Math.Max(0, this.Items.Count - VisibleRows);
-
 			scrollBar.Maximum = Math.Max(0, this.Items.Count - 1);
 			scrollBar.LargeChange = VisibleRows;
-			scrollBar.Enabled = maxFirst > 0;
-			if (scrollBar.Value > maxFirst)
-			{
-				scrollBar.Value = maxFirst;
-			}
+			scrollBar.Enabled = MaxFirstRow > 0;
+			scrollBar.Value = Math.Min(scrollBar.Value, MaxFirstRow);
 		}
 
 		internal void ScrollBy(int rows)
 		{
-			int maxFirst = Math.Max(0, this.Items.Count - VisibleRows);
-
-			scrollBar.Value = Math.Max(0, Math.Min(maxFirst, scrollBar.Value + rows));
+			scrollBar.Value = Math.Max(0, Math.Min(MaxFirstRow, scrollBar.Value + rows));
 		}
 
 		#endregion
@@ -171,15 +170,15 @@ namespace LidorSystems.IntegralUI.Lists
 			g.FillRectangle(SystemBrushes.Window, body);
 
 			int x = 0;
-			foreach (ListViewColumn column in this.Columns)
+			for (int index = 0; index < this.Columns.Count; index++)
 			{
+				ListViewColumn column = this.Columns[index];
 				ColumnFormatStyle style = column.CurrentStyle;
 
 				PaintBand(g, new Rectangle(x, 0, column.Width, BandHeight), column.HeaderText, style.HeaderTextAlign);
 				PaintBand(g, new Rectangle(x, footerTop, column.Width, BandHeight), column.FooterText, style.FooterTextAlign);
 
 				g.SetClip(body);
-				int index = this.Columns.IndexOf(column);
 				for (int row = scrollBar.Value; row < this.Items.Count && row <= scrollBar.Value + VisibleRows; row++)
 				{
 					if (index < this.Items[row].SubItems.Count)
@@ -272,9 +271,9 @@ namespace LidorSystems.IntegralUI.Lists
 			}
 
 			int x = 0;
-			foreach (ListViewColumn column in this.Columns)
+			for (int index = 0; index < this.Columns.Count; index++)
 			{
-				int index = this.Columns.IndexOf(column);
+				ListViewColumn column = this.Columns[index];
 				if (point.X >= x && point.X < x + column.Width && index < this.Items[row].SubItems.Count)
 				{
 					this.SelectedSubItem = this.Items[row].SubItems[index];
@@ -298,7 +297,7 @@ namespace LidorSystems.IntegralUI.Lists
 			public ContentPanelControl(ListView listView)
 			{
 				this.listView = listView;
-				SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.ResizeRedraw, true);
+				SetStyle(ControlStyles.SupportsTransparentBackColor | ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.ResizeRedraw | ControlStyles.Selectable, true);
 			}
 
 			protected override void OnPaint(PaintEventArgs e)
@@ -310,6 +309,8 @@ namespace LidorSystems.IntegralUI.Lists
 			protected override void OnMouseDown(MouseEventArgs e)
 			{
 				base.OnMouseDown(e);
+				// Takes the focus, so that the mouse wheel scrolls the rows
+				Focus();
 				if (e.Button == MouseButtons.Left)
 				{
 					listView.SelectAt(e.Location);
