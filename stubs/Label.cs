@@ -43,7 +43,7 @@ namespace LidorSystems.IntegralUI.Controls
 			get { return content; }
 			set
 			{
-				content = value ?? string.Empty;
+				content = value;
 				ParseContent();
 				ArrangeContent(null);
 				Invalidate();
