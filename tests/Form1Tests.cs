@@ -63,16 +63,23 @@ namespace Column_Alignment.Tests
 			Mouse(Find<ListView>(form, "listView1").ContentPanel, "OnMouseDown", new Point(cell.X + cell.Width / 2, cell.Y + cell.Height / 2));
 		}
 
+		// The list's content panel as it is drawn
+		private static Bitmap Snapshot(Form form)
+		{
+			Panel panel = Find<ListView>(form, "listView1").ContentPanel;
+			Bitmap bitmap = new Bitmap(panel.Width, panel.Height);
+			panel.DrawToBitmap(bitmap, new Rectangle(Point.Empty, panel.Size));
+			return bitmap;
+		}
+
 		// Where the text of a cell is drawn: the ink's margins to the left and right of the cell
 		private static HorizontalAlignment DrawnAlignment(Form form, int row, int column)
 		{
-			Panel panel = Find<ListView>(form, "listView1").ContentPanel;
 			Rectangle cell = Cell(form, row, column);
 			int left = int.MaxValue, right = -1;
 
-			using (Bitmap bitmap = new Bitmap(panel.Width, panel.Height))
+			using (Bitmap bitmap = Snapshot(form))
 			{
-				panel.DrawToBitmap(bitmap, new Rectangle(Point.Empty, panel.Size));
 				for (int y = cell.Top + 3; y < cell.Bottom - 3; y++)
 				{
 					Color back = bitmap.GetPixel(cell.Left + 2, y);
@@ -177,10 +184,8 @@ namespace Column_Alignment.Tests
 				ClickCell(form, 1, 2);
 
 				Assert.Equal("Item 12", Find<Label>(form, "lblSubItem").Text);
-				Panel panel = Find<ListView>(form, "listView1").ContentPanel;
-				using (Bitmap bitmap = new Bitmap(panel.Width, panel.Height))
+				using (Bitmap bitmap = Snapshot(form))
 				{
-					panel.DrawToBitmap(bitmap, new Rectangle(Point.Empty, panel.Size));
 					Rectangle cell = Cell(form, 1, 2);
 					Assert.Equal(SystemColors.Highlight.ToArgb(), bitmap.GetPixel(cell.Left + 2, cell.Top + 2).ToArgb());
 					Assert.NotEqual(SystemColors.Highlight.ToArgb(), bitmap.GetPixel(cell.Left + 2, cell.Top + 2 + ListView.RowHeight).ToArgb());
