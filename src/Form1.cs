@@ -232,7 +232,7 @@ namespace Column_Alignment
 			this.rbSubItemOnRight.Enabled = !this.checkStyleFromParent.Checked;
 		}
 
-		#region btnAppleSubItem_Click
+		#region btnApplySubItem_Click
 		private void btnApplySubItem_Click(object sender, EventArgs e)
 		{
 			// Without a selected cell, the button does nothing.
