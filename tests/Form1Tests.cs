@@ -5,7 +5,6 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
-using Column_Alignment;
 using LidorSystems.IntegralUI.Lists;
 using Xunit;
 using ListView = LidorSystems.IntegralUI.Lists.ListView;
